@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace WindowsFormsApp1
+{
+    public partial class bookview : Form
+    {
+        public bookview()
+        {
+            InitializeComponent();
+        }
+
+        private void bookview_Load(object sender, EventArgs e)
+        {
+            chit.Rows.Clear();
+            string[] a = Directory.GetDirectories(Path.Combine(Environment.CurrentDirectory, "Chitatel"));
+            foreach (var row in a)
+            {
+                // Each reader folder's first file is read and split on whitespace; it needs at
+                // least eight tokens or indexing below throws and the form fails to load.
+                string[] text = File.ReadAllText(Directory.GetFiles(row)[0]).Split();
+                int count = int.Parse(text[0]);
+                // Tokens 5 to 7 are joined with spaces into one cell, so the name column holds all
+                // three words.
+                string name = text[5] + " " + text[6] + " " + text[7];
+                string data = text[2];
+                string situation = text[3];
+                chit.Rows.Add(count, name, data, situation);
+            }
+        }
+
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+            string filtrText = textBox1.Text.ToLower();
+            foreach (DataGridViewRow row in chit.Rows)
+            { bool found = false;
+                if (!row.IsNewRow)
+                {
+                    foreach(DataGridViewCell cell in row.Cells)
+                    {
+                        if (cell.Value != null && cell.Value.ToString().ToLower().Contains(filtrText))
+                        {
+                            found=true;
+                            break;
+                        }    
+                    }    
+                    // An empty filter matches every cell, so clearing the box shows all rows
+                    // again.
+                    row.Visible = found;
+                }
+            }    
+        }
+
+        private void chit_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            try
+            {
+                boookb.Rows.Clear();
+            boook.Rows.Clear();
+            // Column 0 of the selected reader row holds the folder name under Chitatel; the same
+            // path is rebuilt from it in button1_Click.
+            string filepath = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString()+"\\");
+                foreach (var filePath in Directory.GetFiles(filepath))
+                {
+                    // The first file Directory.GetFiles returns is the profile file that
+                    // bookview_Load parses, so it is left out of the current-books list.
+                    if (filePath == Directory.GetFiles(filepath)[0])
+                    {
+                        continue;
+                    }
+                    string fileName = Path.GetFileNameWithoutExtension(filePath);
+                    boook.Rows.Add(fileName);
+                }
+                string filVB = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), "Прочитанные_книги");
+                foreach (var filePath in Directory.GetFiles(filVB))
+                {
+                    string fileName = Path.GetFileNameWithoutExtension(filePath);
+                    boookb.Rows.Add(fileName);
+                }
+            }
+            catch { }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string filePath = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), boook.SelectedRows[0].Cells[0].Value.ToString() + ".txt");
+                var row = boook.SelectedRows[0];
+                var file = filePath;
+                // The row is removed before File.Move, so if the move throws, the book disappears
+                // from the grid while its file stays in place.
+                boook.Rows.Remove(row);
+                string fileName = Path.GetFileName(file);
+                string yyy = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), "Прочитанные_книги", fileName);
+                File.Move(file, yyy);
+                // The read-books list here shows the file name with its extension, whereas a
+                // reader click lists names without it.
+                boookb.Rows.Add(fileName, yyy);
+            }
+            catch { MessageBox.Show("💔  Нечего не выбранно для переноса  😭"); }
+        }
+    }
+}
