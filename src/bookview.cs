@@ -16,12 +16,12 @@ namespace WindowsFormsApp1
         private void bookview_Load(object sender, EventArgs e)
         {
             chit.Rows.Clear();
-            string[] a = Directory.GetDirectories(Path.Combine(Environment.CurrentDirectory, "Chitatel"));
+            string[] a = Directory.GetDirectories(Path.Combine(Application.StartupPath, "Chitatel"));
             foreach (var row in a)
             {
-                // Each reader folder's first file is read and split on whitespace; it needs at
+                // Each reader folder's first file by name is read and split on whitespace; it needs at
                 // least eight tokens or indexing below throws and the form fails to load.
-                string[] text = File.ReadAllText(Directory.GetFiles(row)[0]).Split();
+                string[] text = File.ReadAllText(Directory.GetFiles(row).Min()).Split();
                 int count = int.Parse(text[0]);
                 // Tokens 5 to 7 are joined with spaces into one cell, so the name column holds all
                 // three words.
@@ -65,9 +65,9 @@ namespace WindowsFormsApp1
             string filepath = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString()+"\\");
                 foreach (var filePath in Directory.GetFiles(filepath))
                 {
-                    // The first file Directory.GetFiles returns is the profile file that
+                    // The first file by name is the profile file that
                     // bookview_Load parses, so it is left out of the current-books list.
-                    if (filePath == Directory.GetFiles(filepath)[0])
+                    if (filePath == Directory.GetFiles(filepath).Min())
                     {
                         continue;
                     }
