@@ -41,6 +41,7 @@ namespace WindowsFormsApp1
             this.boook.Name = "boook";
             this.boook.RowHeadersWidth = 51;
             this.boook.RowTemplate.Height = 24;
+            this.boook.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.boook.Size = new System.Drawing.Size(488, 223);
             this.boook.TabIndex = 0;
             // 
@@ -56,6 +57,7 @@ namespace WindowsFormsApp1
             this.chit.Name = "chit";
             this.chit.RowHeadersWidth = 51;
             this.chit.RowTemplate.Height = 24;
+            this.chit.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.chit.Size = new System.Drawing.Size(517, 532);
             this.chit.TabIndex = 1;
             this.chit.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.chit_CellMouseClick);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,7 +10,7 @@ namespace WindowsFormsApp1
     public class BookviewTests : IDisposable
     {
         readonly bookview form;
-        readonly DataGridView chit;
+        readonly DataGridView chit, boook, boookb;
         readonly string chitatel = Path.Combine(Application.StartupPath, "Chitatel");
 
         public BookviewTests()
@@ -25,6 +26,8 @@ namespace WindowsFormsApp1
             form = new bookview();
             form.Show();
             chit = (DataGridView)form.Controls["chit"];
+            boook = (DataGridView)form.Controls["boook"];
+            boookb = (DataGridView)form.Controls["boookb"];
         }
 
         public void Dispose() => form.Dispose();
@@ -43,6 +46,18 @@ namespace WindowsFormsApp1
 
         DataGridViewRow[] Rows(DataGridView grid) =>
             grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).ToArray();
+
+        string[] Names(DataGridView grid) =>
+            Rows(grid).Select(row => row.Cells[0].Value.ToString()).OrderBy(name => name).ToArray();
+
+        // A click on a cell of the reader's row: the cell becomes current, then the grid raises CellMouseClick.
+        void ClickReader(string nomer)
+        {
+            var row = Rows(chit).First(r => r.Cells[0].Value.ToString() == nomer);
+            chit.CurrentCell = row.Cells[2];
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chit,
+                new object[] { new DataGridViewCellMouseEventArgs(2, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+        }
 
         [Fact]
         public void ReaderListHasARowPerReaderFolder()
@@ -65,6 +80,18 @@ namespace WindowsFormsApp1
 
             textBox1.Text = "";
             Assert.All(Rows(chit), row => Assert.True(row.Visible));
+        }
+
+        [Fact]
+        public void ClickingAReaderListsItsCurrentAndReadBooks()
+        {
+            ClickReader("2");
+            Assert.Equal(new[] { "Идиот", "Отцы и дети" }, Names(boook));
+            Assert.Equal(new[] { "Евгений Онегин" }, Names(boookb));
+
+            ClickReader("1");
+            Assert.Equal(new[] { "Война и мир" }, Names(boook));
+            Assert.Equal(new[] { "Обломов" }, Names(boookb));
         }
     }
 }
