@@ -91,15 +91,11 @@ namespace WindowsFormsApp1
                 string filePath = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), boook.SelectedRows[0].Cells[0].Value.ToString() + ".txt");
                 var row = boook.SelectedRows[0];
                 var file = filePath;
-                // The row is removed before File.Move, so if the move throws, the book disappears
-                // from the grid while its file stays in place.
-                boook.Rows.Remove(row);
                 string fileName = Path.GetFileName(file);
                 string yyy = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), "Прочитанные_книги", fileName);
                 File.Move(file, yyy);
-                // The read-books list here shows the file name with its extension, whereas a
-                // reader click lists names without it.
-                boookb.Rows.Add(fileName, yyy);
+                boook.Rows.Remove(row);
+                boookb.Rows.Add(Path.GetFileNameWithoutExtension(fileName));
             }
             catch { MessageBox.Show("💔  Нечего не выбранно для переноса  😭"); }
         }

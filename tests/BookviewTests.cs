@@ -59,6 +59,27 @@ namespace WindowsFormsApp1
                 new object[] { new DataGridViewCellMouseEventArgs(2, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
         }
 
+        // ☟: MessageBox.Show blocks until it is closed, so a timer closes the message window and keeps its text
+        // (Mono's message window holds it in msgbox_text). Null when no message showed.
+        string ClickButton1()
+        {
+            string message = null;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var window in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                    {
+                        message = (string)window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                        window.Close();
+                    }
+                };
+                timer.Start();
+                ((Button)form.Controls["button1"]).PerformClick();
+            }
+            return message;
+        }
+
         [Fact]
         public void ReaderListHasARowPerReaderFolder()
         {
@@ -92,6 +113,33 @@ namespace WindowsFormsApp1
             ClickReader("1");
             Assert.Equal(new[] { "Война и мир" }, Names(boook));
             Assert.Equal(new[] { "Обломов" }, Names(boookb));
+        }
+
+        [Fact]
+        public void MarkAsReadMovesTheSelectedBookIntoTheReadOnes()
+        {
+            ClickReader("1");
+            boook.CurrentCell = Rows(boook)[0].Cells[0];
+
+            Assert.Null(ClickButton1());
+            Assert.False(File.Exists(Path.Combine(chitatel, "1", "Война и мир.txt")));
+            Assert.True(File.Exists(Path.Combine(chitatel, "1", "Прочитанные_книги", "Война и мир.txt")));
+            Assert.Empty(Names(boook));
+            Assert.Equal(new[] { "Война и мир", "Обломов" }, Names(boookb));
+        }
+
+        [Fact]
+        public void MarkAsReadThatCannotMoveShowsTheMessageAndKeepsTheBook()
+        {
+            Assert.Contains("Нечего не выбранно для переноса", ClickButton1());
+
+            ClickReader("1");
+            File.WriteAllText(Path.Combine(chitatel, "1", "Прочитанные_книги", "Война и мир.txt"), "");
+            boook.CurrentCell = Rows(boook)[0].Cells[0];
+
+            Assert.Contains("Нечего не выбранно для переноса", ClickButton1());
+            Assert.True(File.Exists(Path.Combine(chitatel, "1", "Война и мир.txt")));
+            Assert.Equal(new[] { "Война и мир" }, Names(boook));
         }
     }
 }
