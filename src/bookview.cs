@@ -23,8 +23,8 @@ namespace WindowsFormsApp1
                 // least eight tokens or indexing below throws and the form fails to load.
                 string[] text = File.ReadAllText(Directory.GetFiles(row).Min()).Split();
                 int count = int.Parse(text[0]);
-                // Tokens 5 to 7 are joined with spaces into one cell, so the name column holds all
-                // three words.
+                // Tokens 5 to 7, the birth date of the profile's third line, are joined with spaces
+                // into one cell under «Дата рождения»; tokens 2 and 3 are Фамилия and Имя.
                 string name = text[5] + " " + text[6] + " " + text[7];
                 string data = text[2];
                 string situation = text[3];
