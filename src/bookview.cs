@@ -16,19 +16,19 @@ namespace WindowsFormsApp1
         private void bookview_Load(object sender, EventArgs e)
         {
             chit.Rows.Clear();
-            string[] a = Directory.GetDirectories(Path.Combine(Application.StartupPath, "Chitatel"));
-            foreach (var row in a)
+            string[] folders = Directory.GetDirectories(Path.Combine(Application.StartupPath, "Chitatel"));
+            foreach (var folder in folders)
             {
                 // Each reader folder's first file by name is read and split on whitespace; it needs at
                 // least eight tokens or indexing below throws and the form fails to load.
-                string[] text = File.ReadAllText(Directory.GetFiles(row).Min()).Split();
-                int count = int.Parse(text[0]);
+                string[] text = File.ReadAllText(Directory.GetFiles(folder).Min()).Split();
+                int number = int.Parse(text[0]);
                 // Tokens 5 to 7, the birth date of the profile's third line, are joined with spaces
-                // into one cell under «Дата рождения»; tokens 2 and 3 are Фамилия and Имя.
-                string name = text[5] + " " + text[6] + " " + text[7];
-                string data = text[2];
-                string situation = text[3];
-                chit.Rows.Add(count, name, data, situation);
+                // into one cell.
+                string birthDate = text[5] + " " + text[6] + " " + text[7];
+                string surname = text[2];
+                string firstName = text[3];
+                chit.Rows.Add(number, birthDate, surname, firstName);
             }
         }
 
