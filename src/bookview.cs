@@ -62,20 +62,20 @@ namespace WindowsFormsApp1
             boook.Rows.Clear();
             // Column 0 of the selected reader row holds the folder name under Chitatel; the same
             // path is rebuilt from it in button1_Click.
-            string filepath = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString()+"\\");
-                foreach (var filePath in Directory.GetFiles(filepath))
+            string readerFolder = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString()+"\\");
+                foreach (var filePath in Directory.GetFiles(readerFolder))
                 {
                     // The first file by name is the profile file that
                     // bookview_Load parses, so it is left out of the current-books list.
-                    if (filePath == Directory.GetFiles(filepath).Min())
+                    if (filePath == Directory.GetFiles(readerFolder).Min())
                     {
                         continue;
                     }
                     string fileName = Path.GetFileNameWithoutExtension(filePath);
                     boook.Rows.Add(fileName);
                 }
-                string filVB = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), "Прочитанные_книги");
-                foreach (var filePath in Directory.GetFiles(filVB))
+                string readFolder = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), "Прочитанные_книги");
+                foreach (var filePath in Directory.GetFiles(readFolder))
                 {
                     string fileName = Path.GetFileNameWithoutExtension(filePath);
                     boookb.Rows.Add(fileName);
@@ -90,10 +90,9 @@ namespace WindowsFormsApp1
             {
                 string filePath = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), boook.SelectedRows[0].Cells[0].Value.ToString() + ".txt");
                 var row = boook.SelectedRows[0];
-                var file = filePath;
-                string fileName = Path.GetFileName(file);
-                string yyy = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), "Прочитанные_книги", fileName);
-                File.Move(file, yyy);
+                string fileName = Path.GetFileName(filePath);
+                string readPath = Path.Combine(Application.StartupPath, "Chitatel", chit.SelectedRows[0].Cells[0].Value.ToString(), "Прочитанные_книги", fileName);
+                File.Move(filePath, readPath);
                 boook.Rows.Remove(row);
                 boookb.Rows.Add(Path.GetFileNameWithoutExtension(fileName));
             }
