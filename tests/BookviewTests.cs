@@ -15,6 +15,9 @@ namespace WindowsFormsApp1
 
         public BookviewTests()
         {
+            // xunit starts a timer on a pool thread as the run ends; Mono aborts if that first timer's thread
+            // is made while the runtime shuts down, so the timer thread is started here.
+            new System.Threading.Timer(state => { }).Dispose();
             if (Directory.Exists(chitatel))
             {
                 Directory.Delete(chitatel, true);
