@@ -13,11 +13,12 @@ namespace WindowsFormsApp1
         readonly DataGridView chit, boook, boookb;
         readonly string chitatel = Path.Combine(Application.StartupPath, "Chitatel");
 
+        // xunit starts a timer on a pool thread as the run ends; Mono aborts if that first timer's thread
+        // is made while the runtime shuts down, so the timer thread is started once, before the first test.
+        static BookviewTests() => new System.Threading.Timer(state => { }).Dispose();
+
         public BookviewTests()
         {
-            // xunit starts a timer on a pool thread as the run ends; Mono aborts if that first timer's thread
-            // is made while the runtime shuts down, so the timer thread is started here.
-            new System.Threading.Timer(state => { }).Dispose();
             if (Directory.Exists(chitatel))
             {
                 Directory.Delete(chitatel, true);
